@@ -1,0 +1,10 @@
+namespace MagicStove
+{
+    /// <summary>
+    /// A salt ingredient
+    /// </summary>
+    public class Salt : BaseIngredient
+    {
+        public override string Name { get { return "Salt"; } }
+    }
+}
