@@ -26,9 +26,6 @@ namespace MagicStove
 
         public override ReadOnlyIngredients NeededIngredients => _ingredients;
 
-        /// <summary>
-        /// Used in NotEnoughIngredientsException messages, so it appears there as written.
-        /// </summary>
-        public override string Name => "Applie pie";
+        public override string Name => "Apple pie";
     }
 }

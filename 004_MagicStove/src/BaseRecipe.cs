@@ -27,8 +27,10 @@ namespace MagicStove
                 {
                     throw new NotEnoughIngredientsException(this);
                 }
-                // Ingredients are subtracted one by one; a later shortage throws after earlier
-                // ones were already taken.
+            }
+            // Every needed ingredient is there, so none is taken before a shortage is found.
+            foreach (var ingredient in NeededIngredients)
+            {
                 ingredients.Add(ingredient.Key, -ingredient.Value);
             }
             return CookMeal();

@@ -66,8 +66,7 @@ namespace TheCult
         {
             if (item == null) throw new ArgumentNullException("Item cannot be nothing.");
 
-            // Insert checks only the base name rule, so the age rule is not applied here.
-            if (base.CanJoin(item))
+            if (this.CanJoin(item))
             {
                 // The mark is taken before inserting, so inserting into an empty list starts the
                 // random sequence.
