@@ -64,9 +64,10 @@ namespace MagicStove
                     var meal = recipe.Cook(this);
                     MealCooked?.Invoke(this, new MealCookedEventArgs(meal));
                     // Retries all recipes after a meal is cooked, so one addition can cook the
-                    // same recipe several times. Returning here without continuing the outer loop
-                    // would be needed if the list could change while it is being enumerated.
+                    // same recipe several times. Returns without continuing the outer loop, since
+                    // a MealCooked handler may have added recipes while it was being enumerated.
                     CookMeals();
+                    return;
                 }
             }
         }

@@ -311,7 +311,7 @@ namespace TheCult
 			// This is a new list, so changing it does not change the cult.
 			return new List<Cultist>(this._innerList);
 		}
-		bool IListSource.ContainsListCollection { get { return true; } }
+		bool IListSource.ContainsListCollection { get { return false; } }
 		/// <summary>
 		/// Returns the live inner list, so edits made through it skip Add's checks and rank
 		/// assignment.

@@ -45,7 +45,7 @@ namespace TheCult
         /// <returns>The person in string type.</returns>
         public override string ToString()
         {
-            // Produces "Last, First". The name comparer hashes this string.
+            // Produces "Last, First".
             return string.Format("{0}, {1}", this.LastName, this.FirstName);
         }
     }

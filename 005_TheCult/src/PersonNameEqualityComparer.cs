@@ -34,9 +34,9 @@ namespace TheCult
 		/// <returns>A hash code for the specified object.</returns>
 		public override int GetHashCode(Person obj)
 		{
-			// Equal full names give equal "Last, First" strings, so names that compare equal get
-			// equal hashes.
-			return (obj.ToString().GetHashCode());
+			// Hashes the full name that Equals compares, so names that compare equal get equal
+			// hashes.
+			return (obj.FullName.GetHashCode());
 		}
 	}
 }
