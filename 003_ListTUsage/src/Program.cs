@@ -81,8 +81,8 @@ namespace ListTUsage
             Console.WriteLine("Create a new list and give it all items from the old list.");
             // Copies the items into a separate list. Later changes to either list do not affect
             // the other.
-            List<int> mintegers = new List<int>(integers);
-            Console.WriteLine(GetNumbersAsString(mintegers));
+            List<int> newIntegers = new List<int>(integers);
+            Console.WriteLine(GetNumbersAsString(newIntegers));
             Console.WriteLine();
 
             Console.WriteLine("This concludes the brief introduction to the List<T> Class.");
