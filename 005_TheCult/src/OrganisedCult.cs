@@ -40,9 +40,7 @@ namespace TheCult
                                 FirstOrDefault();
 
             // If no name matches, cultist is null and IndexOf returns -1.
-            int index = this.InnerList.IndexOf(cultist);
-
-            return index;
+            return this.InnerList.IndexOf(cultist);
         }
 
         /// <summary>
