@@ -82,8 +82,7 @@ namespace FunWithCollectionCSharp
             // deriving further down the hierarchy are not listed.
             foreach (var type in queryIIngridient)
             {
-                var x = Activator.CreateInstance(type);
-                cbxIngredients.Items.Add(x);
+                cbxIngredients.Items.Add(Activator.CreateInstance(type));
             }
         }
 
